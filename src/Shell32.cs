@@ -5,9 +5,9 @@ namespace Shell32
     
     [ComImport()]
     [Guid("62112AA2-EBE4-11CF-A5FB-0020AFE7292D")]
-    [TypeLibType(((short)(4096)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [ComVisible(true)]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface DShellFolderViewEvents
     {
         
@@ -56,7 +56,7 @@ namespace Shell32
     [ComImport()]
     [Guid("C4EE31F3-4768-11D2-BE5C-00A0C9A83DA1")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(((short)(18)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FHidden)]
     [ComVisible(true)]
     public class FileSearchBandClass : IFileSearchBand, FileSearchBand
     {
